@@ -25,6 +25,12 @@ static internal void DeclareTypes(PHP.Core.ApplicationContext context) {
 context.DeclareType(Program.TypeDescriptor, "Program");
 context.DeclareType(freshPHP.Form1.TypeDescriptor, "freshPHP:::Form1");
 }
+	/// <summary>Entry point: declares the types to the application context, then runs Program.Main.</summary>
+	[STAThread]
+static void Main() {
+   DeclareTypes(PHP.Core.ApplicationContext.Default);
+   Run();
+}
 	/// <summary>
 	/// Windows Forms needs a single-threaded apartment on the UI thread that starts the message
 	/// loop.

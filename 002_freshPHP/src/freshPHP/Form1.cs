@@ -350,6 +350,20 @@ ConvertToClr.ConversionStrictness strict;
 	public static void __InitializeStaticFields(ScriptContext context) {
 	}
 
+	/// <summary>Late bound constructor.</summary>
+	/// <param name="context"/>
+	/// <param name="newInstance">True to alloc the instance.</param>
+	/// <exclude/>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public Form1(ScriptContext context, bool newInstance)
+	{
+		this.ClrWrapper = ClrObject.WrapRealObject(this);
+
+		// initializes instance fields (w/o inherited ones), nonscalars, and statics:
+		__InitializeInstanceFields(context);
+		__InitializeStaticFields(context);
+	}
+
 	/// <summary>Untyped version of the late bound constructor.</summary>
 	/// <param name="context"/>
 	/// <param name="caller">The currently called class context.</param>
