@@ -49,6 +49,7 @@ public sealed class ProgramRunTests
     {
         const string display = ":97";
         Process screen = Start("Xvfb", display + " -screen 0 1024x768x24 -nolisten tcp");
+        Eventually(() => Run("xdotool", "getdisplaygeometry", display), size => size != "");
         Process program = Start("mono", Path.Combine(Root, "002_freshPHP", "bin", "Debug", "net48", "freshPHP.exe"), display);
         try
         {
@@ -72,7 +73,7 @@ public sealed class ProgramRunTests
         }
         finally
         {
-            program.Kill();
+            if (!program.HasExited) program.Kill();
             screen.Kill();
         }
     }
