@@ -512,7 +512,11 @@ namespace PHP.Core
         {
             object target = obj is DObject wrapper ? wrapper.RealObject : obj;
             GetterDelegate getter = (DTypeDesc.Create(target.GetType().TypeHandle) as PhpTypeDesc)?.GetGetter(name, caller);
-            if (getter != null) return Unwrap(getter(target));
+            if (getter != null)
+            {
+                object value = getter(target);
+                return value is PhpReference reference ? reference.value : value;
+            }
             if (obj is DObject dobj && dobj.RuntimeFields.Count > 0 && dobj.RuntimeFields[name] != null) return dobj.RuntimeFields[name];
             PropertyInfo property = target.GetType().GetProperty(name);
             if (property != null) return property.GetValue(target);

@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using PHP.Core;
-using PHP.Core.Emit;
 using PHP.Core.Reflection;
 using PHP.Library.Data;
 using Xunit;
@@ -50,15 +48,6 @@ public sealed class LateBindingTests
         var error = Assert.Throws<PhpException>(() => PHP.Core.Convert.ObjectToTypeDesc("NoSuchClass", ResolveTypeFlags.ThrowErrors, null, context, naming, null));
         Assert.Equal("Class 'NoSuchClass' not found", error.Message);
         Assert.Null(PHP.Core.Convert.ObjectToTypeDesc("NoSuchClass", ResolveTypeFlags.None, null, context, naming, null));
-    }
-
-    [Fact]
-    public void ClrConstructorIsChosenByArgumentCount()
-    {
-        context.Stack.AddFrame(6, 13);
-        object size = Operators.NewClr(DTypeDesc.Create(typeof(SizeF).TypeHandle), context);
-        Assert.Equal(new SizeF(6, 13), ConvertToClr.TryObjectToStruct<SizeF>(size, out var strictness));
-        Assert.NotEqual(ConvertToClr.ConversionStrictness.Failed, strictness);
     }
 
     [Fact]

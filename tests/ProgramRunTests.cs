@@ -81,7 +81,7 @@ public sealed class ProgramRunTests
     [Fact]
     public void PageGreetsThenAddsTwoNumbers()
     {
-        Process server = Start("bash", Path.Combine(Root, "001_PhalangerDemodemo3", "serve.sh"));
+        Process server = Start("bash", Path.Combine(Directory.GetDirectories(Root, "001_*")[0], "serve.sh"));
         try
         {
             var web = new WebClient();
