@@ -10,7 +10,7 @@ using PHP.Core.Reflection;
 namespace PHP.Core.Reflection
 {
     [Flags]
-    public enum PhpMemberAttributes { None = 0, Public = 1, Private = 2, Protected = 4, Static = 8, Constructor = 16 }
+    public enum PhpMemberAttributes { None = 0, Public = 1, Private = 2, Static = 4, Constructor = 8 }
 
     [AttributeUsage(AttributeTargets.Parameter)]
     public sealed class DTypeSpecAttribute : Attribute
