@@ -36,7 +36,7 @@ public sealed class ProgramRunTests
     static T Eventually<T>(Func<T> attempt, Func<T, bool> done)
     {
         T value = attempt();
-        for (int i = 0; i < 120 && !done(value); i++)
+        for (int i = 0; i < 240 && !done(value); i++)
         {
             Thread.Sleep(500);
             value = attempt();
@@ -53,10 +53,11 @@ public sealed class ProgramRunTests
         Process program = Start("mono", Path.Combine(Root, "002_freshPHP", "bin", "Debug", "net48", "freshPHP.exe"), display);
         try
         {
-            // The message box is centred on the screen; Ctrl+C copies its text to the clipboard.
+            // The message box (with its OK button) is centred on the screen; Ctrl+C copies its text.
+            Eventually(() => Run("xdotool", "search --onlyvisible --name ^OK$", display), found => found != "" || program.HasExited);
             string notice = Eventually(() =>
             {
-                Run("xdotool", "mousemove 512 384 key ctrl+c", display);
+                Run("xdotool", "mousemove 0 0 mousemove 512 384 key ctrl+c", display);
                 return Run("xclip", "-o -selection clipboard", display);
             }, text => text.Contains("About to start"));
             Assert.Contains("About to start connection to db-server.example", notice);
