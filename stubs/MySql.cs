@@ -283,7 +283,9 @@ namespace PHP.Library.Data
             switch (value)
             {
                 case byte[] bytes: return Encoding.UTF8.GetString(bytes);
-                case DateTime date: return date.ToString(typeName == "DATE" ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                case MySqlDateTime date:
+                    string day = date.Year.ToString("0000") + "-" + date.Month.ToString("00") + "-" + date.Day.ToString("00");
+                    return typeName == "DATE" ? day : day + " " + date.Hour.ToString("00") + ":" + date.Minute.ToString("00") + ":" + date.Second.ToString("00");
                 case TimeSpan time: return (time < TimeSpan.Zero ? "-" : "") + ((int)Math.Abs(time.TotalHours)).ToString("00") + time.ToString(@"\:mm\:ss");
                 default: return PHP.Core.Convert.ObjectToString(value);
             }
@@ -394,7 +396,7 @@ namespace PHP.Library.Data
         /// <summary>PHP's name for the column's type.</summary>
         public static string FieldType(PhpResource resultHandle, int fieldIndex)
         {
-            string type = ValidField(resultHandle, fieldIndex)?.TypeNames[fieldIndex];
+            string type = ValidField(resultHandle, fieldIndex)?.TypeNames[fieldIndex].Split('(', ' ')[0];
             if (type == null) return null;
             if (type.Contains("INT") || type.StartsWith("BIT")) return "int";
             if (type.StartsWith("FLOAT") || type.StartsWith("DOUBLE") || type.StartsWith("DECIMAL")) return "real";
@@ -427,8 +429,9 @@ namespace PHP.Library.Data
             if (Flag(field, "IsKey")) flags.Add("primary_key");
             if (Flag(field, "IsUnique")) flags.Add("unique_key");
             if (Flag(field, "IsLong")) flags.Add("blob");
-            if (type.EndsWith("UNSIGNED")) flags.Add("unsigned");
-            if (field["DataType"] as Type == typeof(byte[])) flags.Add("binary");
+            var dataType = field["DataType"] as Type;
+            if (dataType == typeof(byte) || dataType == typeof(ushort) || dataType == typeof(uint) || dataType == typeof(ulong)) flags.Add("unsigned");
+            if (dataType == typeof(byte[])) flags.Add("binary");
             if (type == "ENUM") flags.Add("enum");
             if (Flag(field, "IsAutoIncrement")) flags.Add("auto_increment");
             if (type == "TIMESTAMP") flags.Add("timestamp");

@@ -97,6 +97,9 @@ public sealed class MySqlFunctionsTests : IDisposable
         Assert.Equal("1.50", Call(version, "mysql_result", result, 0, 2));
         Assert.Equal(false, Call(version, "mysql_result", result, 5));
         Assert.Equal(false, Call(version, "mysql_data_seek", result, 2));
+
+        object times = Call(version, "mysql_query", "SELECT CAST('2020-01-02 03:04:05' AS DATETIME), CAST('2020-01-02' AS DATE), CAST('-01:02:03' AS TIME)");
+        Assert.Equal(new object[] { "2020-01-02 03:04:05", "2020-01-02", "-01:02:03" }, ((PhpArray)Call(version, "mysql_fetch_row", times)).Select(field => field.Value));
     }
 
     [Theory, InlineData(3), InlineData(4)]
