@@ -517,7 +517,7 @@ namespace PHP.Core
                 object value = getter(target);
                 return value is PhpReference reference ? reference.value : value;
             }
-            if (obj is DObject dobj && dobj.RuntimeFields.Count > 0 && dobj.RuntimeFields[name] != null) return dobj.RuntimeFields[name];
+            if (obj is DObject dobj && dobj.RuntimeFields.Any(field => name.Equals(field.Key))) return dobj.RuntimeFields[name];
             PropertyInfo property = target.GetType().GetProperty(name);
             if (property != null) return property.GetValue(target);
             if (!quiet) PhpException.Warning("Undefined property: " + target.GetType().Name + "::$" + name);
