@@ -212,14 +212,7 @@ namespace PHP.Core
     {
         static int lastId;
 
-        public PhpResource(string typeName)
-        {
-            TypeName = typeName;
-            Id = System.Threading.Interlocked.Increment(ref lastId);
-        }
-
-        public string TypeName { get; }
-        public int Id { get; }
+        public int Id { get; } = System.Threading.Interlocked.Increment(ref lastId);
 
         public override string ToString() => "Resource id #" + Id;
     }

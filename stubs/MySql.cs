@@ -28,7 +28,7 @@ namespace PHP.Library.Data
 
         sealed class Link : PhpResource
         {
-            public Link(MySqlConnection connection, string host, string key) : base("mysql link")
+            public Link(MySqlConnection connection, string host, string key)
             {
                 Connection = connection;
                 Host = host;
@@ -46,7 +46,7 @@ namespace PHP.Library.Data
 
         sealed class Result : PhpResource
         {
-            public Result(MySqlDataReader reader) : base("mysql result")
+            public Result(MySqlDataReader reader)
             {
                 Names = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToArray();
                 TypeNames = Enumerable.Range(0, reader.FieldCount).Select(reader.GetDataTypeName).ToArray();
@@ -232,14 +232,6 @@ namespace PHP.Library.Data
                 SetError(link, e);
                 return null;
             }
-        }
-
-        /// <summary>A value the server holds, read without touching the link's last statement.</summary>
-        static string ServerValue(Link link, string query, int column)
-        {
-            using (var command = new MySqlCommand(query, link.Connection))
-            using (MySqlDataReader reader = command.ExecuteReader())
-                return reader.Read() ? reader.GetValue(column).ToString() : null;
         }
 
         public static bool FreeResult(PhpResource resultHandle)
@@ -558,7 +550,10 @@ namespace PHP.Library.Data
         public static string GetClientEncoding(PhpResource linkIdentifier)
         {
             Link link = ValidLink(linkIdentifier);
-            return link == null ? null : ServerValue(link, "SELECT @@character_set_client", 0);
+            if (link == null) return null;
+            // Read apart from Execute, so the link's last statement (affected rows, insert id) stays.
+            using (var command = new MySqlCommand("SELECT @@character_set_client", link.Connection))
+                return (string)command.ExecuteScalar();
         }
 
         #endregion
