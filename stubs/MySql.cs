@@ -388,15 +388,17 @@ namespace PHP.Library.Data
         /// <summary>PHP's name for the column's type.</summary>
         public static string FieldType(PhpResource resultHandle, int fieldIndex)
         {
-            string type = ValidField(resultHandle, fieldIndex)?.TypeNames[fieldIndex].Split('(', ' ')[0];
-            if (type == null) return null;
+            Result result = ValidField(resultHandle, fieldIndex);
+            if (result == null) return null;
+            string type = result.TypeNames[fieldIndex].Split('(', ' ')[0];
             if (type.Contains("INT") || type.StartsWith("BIT")) return "int";
             if (type.StartsWith("FLOAT") || type.StartsWith("DOUBLE") || type.StartsWith("DECIMAL")) return "real";
-            if (type.EndsWith("BLOB") || type.EndsWith("TEXT") || type == "JSON") return "blob";
+            if (IsBlob(result.Fields[fieldIndex]) || type == "JSON") return "blob";
             switch (type)
             {
                 case "DATE": case "DATETIME": case "TIME": case "TIMESTAMP": case "YEAR": case "NULL": case "GEOMETRY": return type.ToLowerInvariant();
-                case "CHAR": case "VARCHAR": case "BINARY": case "VARBINARY": case "ENUM": case "SET": return "string";
+                // The client names BINARY and VARBINARY columns BLOB.
+                case "CHAR": case "VARCHAR": case "BINARY": case "VARBINARY": case "BLOB": case "ENUM": case "SET": return "string";
                 default: return "unknown";
             }
         }
@@ -409,6 +411,13 @@ namespace PHP.Library.Data
 
         static bool Flag(DataRow field, string column) => field[column] is bool set && set;
 
+        /// <summary>Whether the column is of a BLOB or TEXT type, all of which PHP calls blob.</summary>
+        static bool IsBlob(DataRow field)
+        {
+            string type = ((MySqlDbType)field["ProviderType"]).ToString();
+            return type.EndsWith("Blob") || type.EndsWith("Text");
+        }
+
         /// <summary>The flags PHP names, from what the client tells of the column.</summary>
         public static string GetFieldFlags(PhpResource resultHandle, int fieldIndex)
         {
@@ -420,7 +429,7 @@ namespace PHP.Library.Data
             if (!Flag(field, "AllowDBNull")) flags.Add("not_null");
             if (Flag(field, "IsKey")) flags.Add("primary_key");
             if (Flag(field, "IsUnique")) flags.Add("unique_key");
-            if (Flag(field, "IsLong")) flags.Add("blob");
+            if (IsBlob(field)) flags.Add("blob");
             var dataType = field["DataType"] as Type;
             if (dataType == typeof(byte) || dataType == typeof(ushort) || dataType == typeof(uint) || dataType == typeof(ulong)) flags.Add("unsigned");
             if (dataType == typeof(byte[])) flags.Add("binary");

@@ -120,6 +120,13 @@ public sealed class MySqlFunctionsTests : IDisposable
         Assert.Equal("price", Operators.GetProperty(Call(version, "mysql_fetch_field", result), "name", null, false));
         Assert.Equal(1, Operators.GetProperty(Call(version, "mysql_fetch_field", result, 0), "primary_key", null, false));
         Assert.Equal(false, Call(version, "mysql_field_seek", result, 3));
+
+        Call(version, "mysql_query", "DROP TABLE IF EXISTS u");
+        Call(version, "mysql_query", "CREATE TABLE u (a BINARY(4), b VARBINARY(8), c TINYTEXT, d TEXT, e LONGTEXT, f TINYBLOB, g BLOB)");
+        object columns = Call(version, "mysql_query", "SELECT * FROM u");
+        Assert.Equal(new object[] { "string", "string", "blob", "blob", "blob", "blob", "blob" }, Enumerable.Range(0, 7).Select(i => Call(version, "mysql_field_type", columns, i)));
+        Assert.Equal("blob binary", Call(version, "mysql_field_flags", columns, 5));
+        Assert.Equal("blob", Operators.GetProperty(Call(version, "mysql_fetch_field", columns, 3), "type", null, false));
     }
 
     [Theory, InlineData(3), InlineData(4)]
