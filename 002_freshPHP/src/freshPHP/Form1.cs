@@ -115,8 +115,8 @@ try{
 				@__ctx,
 				ApplicationBootstrap.LibraryNamingContext,
 				(object[])null);
-			// This frame becomes the argument list of Connect. It holds the three references, so
-			// the callee can write back into them.
+			// This frame becomes the argument list of Connect. Its three locals are unset, so Connect
+			// takes the server, user and password from the mysql.default_* settings, not the fields.
 			@__ctx.Stack.AddFrame((object)exResult, (object)i, (object)exDebug);
 			// The result is copied on assignment, so dbcon holds its own value and is not an alias
 			// of what Connect returned.
