@@ -83,21 +83,18 @@ public partial class Form1 : global::System.Windows.Forms.Form {
 	public virtual object DBconnect(ScriptContext @__ctx)
 	{
 
-		PhpReference exResult = new PhpReference();
-PhpReference i = new PhpReference();
-PhpReference exDebug = new PhpReference();
+		PhpReference localServer = new PhpReference();
+PhpReference localUsername = new PhpReference();
+PhpReference localPassword = new PhpReference();
 	
 		object ret = null;
 try{
 		{
-			string temp0 = "About to start connection to ";
-			string temp1 = "\n";
-		
 			// The concatenated text is the only argument of the MessageBox.Show call that follows.
 			@__ctx.Stack.AddFrame((object)Operators.Concat(new object[] {
-				temp0,
+				"About to start connection to ",
 				Operators.GetObjectFieldDirect((DObject)ClrWrapper, server, "server", Form1.TypeDescriptor, false),
-				temp1 }));
+				"\n" }));
 			Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.MessageBox).TypeHandle),
 			(object)"Show",
@@ -117,7 +114,7 @@ try{
 				(object[])null);
 			// This frame becomes the argument list of Connect. Its three locals are unset, so Connect
 			// takes the server, user and password from the mysql.default_* settings, not the fields.
-			@__ctx.Stack.AddFrame((object)exResult, (object)i, (object)exDebug);
+			@__ctx.Stack.AddFrame((object)localServer, (object)localUsername, (object)localPassword);
 			// The result is copied on assignment, so dbcon holds its own value and is not an alias
 			// of what Connect returned.
 			Operators.SetObjectFieldDirect(
