@@ -57,7 +57,7 @@ public class Program : PhpObject {
 		@__ctx.Stack.AddFrame();
 		Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.Application).TypeHandle),
-			(object)"EnableVisualStyles",
+			"EnableVisualStyles",
 			(DObject)null,
 			TypeDescriptor,
 			@__ctx);
@@ -67,14 +67,14 @@ public class Program : PhpObject {
 		// consumed by __construct.
 		@__ctx.Stack.AddFrame();
 		freshPHP.Form1 form = new freshPHP.Form1(@__ctx, true);
-		freshPHP.Form1.__construct((object)form, @__ctx.Stack);
+		freshPHP.Form1.__construct(form, @__ctx.Stack);
 		// The form is pushed onto the frame captured before construction and becomes the single
 		// argument of Application.Run. It must be pushed only after __construct has taken its own
 		// frame off the stack.
-		runStack.AddFrame((object)ClrObject.Wrap((object)form));
+		runStack.AddFrame(ClrObject.Wrap(form));
 		Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.Application).TypeHandle),
-			(object)"Run",
+			"Run",
 			(DObject)null,
 			TypeDescriptor,
 			@__ctx);

@@ -91,14 +91,14 @@ PhpReference localPassword = new PhpReference();
 try{
 		{
 			// The concatenated text is the only argument of the MessageBox.Show call that follows.
-			@__ctx.Stack.AddFrame((object)Operators.Concat(new object[] {
+			@__ctx.Stack.AddFrame(Operators.Concat(new object[] {
 				"About to start connection to ",
-				Operators.GetObjectFieldDirect((DObject)ClrWrapper, server, "server", Form1.TypeDescriptor, false),
+				Operators.GetObjectFieldDirect(ClrWrapper, server, "server", Form1.TypeDescriptor, false),
 				"\n" }));
 			Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.MessageBox).TypeHandle),
-			(object)"Show",
-			(DObject)ClrWrapper,
+			"Show",
+			ClrWrapper,
 			Form1.TypeDescriptor,
 			@__ctx);
 
@@ -106,7 +106,7 @@ try{
 			// PHP:::Library:::Data:::. If no type matches, an error is raised rather than a null
 			// being returned.
 			DTypeDesc mySqlType = PHP.Core.Convert.ObjectToTypeDesc(
-				(object)"MySql",
+				"MySql",
 				ResolveTypeFlags.UseAutoload | ResolveTypeFlags.ThrowErrors,
 				Form1.TypeDescriptor,
 				@__ctx,
@@ -114,19 +114,19 @@ try{
 				(object[])null);
 			// This frame becomes the argument list of Connect. Its three locals are unset, so Connect
 			// takes the server, user and password from the mysql.default_* settings, not the fields.
-			@__ctx.Stack.AddFrame((object)localServer, (object)localUsername, (object)localPassword);
+			@__ctx.Stack.AddFrame(localServer, localUsername, localPassword);
 			// The result is copied on assignment, so dbcon holds its own value and is not an alias
 			// of what Connect returned.
 			Operators.SetObjectFieldDirect(
-				(object)PhpVariable.Copy(
-					(object)Operators.InvokeStaticMethod(
+				PhpVariable.Copy(
+					Operators.InvokeStaticMethod(
 						mySqlType,
-						(object)"Connect",
-						(DObject)ClrWrapper,
+						"Connect",
+						ClrWrapper,
 						Form1.TypeDescriptor,
 						@__ctx).value,
 					CopyReason.Assigned),
-				(DObject)ClrWrapper,
+				ClrWrapper,
 				dbcon,
 				"dbcon",
 				Form1.TypeDescriptor);
@@ -140,11 +140,11 @@ try{
 		object ex = _ex.UserException;
 		if (ex is PHP.Library.SPL.Exception) {
 			
-			@__ctx.Stack.AddFrame((object)Operators.GetProperty(ex, "Message", Form1.TypeDescriptor, false));
+			@__ctx.Stack.AddFrame(Operators.GetProperty(ex, "Message", Form1.TypeDescriptor, false));
 			Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.MessageBox).TypeHandle),
-			(object)"Show",
-			(DObject)ClrWrapper,
+			"Show",
+			ClrWrapper,
 			Form1.TypeDescriptor,
 			@__ctx);
 			
@@ -162,11 +162,11 @@ try{
 		if (_exSurrogate is PHP.Library.SPL.Exception) {
 			object ex = _exSurrogate;
 					
-			@__ctx.Stack.AddFrame((object)Operators.GetProperty(ex, "Message", Form1.TypeDescriptor, false));
+			@__ctx.Stack.AddFrame(Operators.GetProperty(ex, "Message", Form1.TypeDescriptor, false));
 			Operators.InvokeStaticMethod(
 			DTypeDesc.Create(typeof(global::System.Windows.Forms.MessageBox).TypeHandle),
-			(object)"Show",
-			(DObject)ClrWrapper,
+			"Show",
+			ClrWrapper,
 			Form1.TypeDescriptor,
 			@__ctx);
 					
@@ -204,7 +204,7 @@ try{
 		// that the Load handler is attached.
 		@__ctx.Stack.AddFrame();
 		Operators.InvokeMethod(
-			(object)ClrWrapper,
+			ClrWrapper,
 			"InitializeComponent",
 			Form1.TypeDescriptor,
 			@__ctx);
@@ -240,46 +240,46 @@ ConvertToClr.ConversionStrictness strict;
 
 		@__ctx.Stack.AddFrame();
 		Operators.InvokeMethod(
-			(object)ClrWrapper,
+			ClrWrapper,
 			"SuspendLayout",
 			Form1.TypeDescriptor,
 			@__ctx);
-		@__ctx.Stack.AddFrame((object)6, (object)13);
-		this.AutoScaleDimensions = ConvertToClr.TryObjectToStruct<global::System.Drawing.SizeF>((object)PHP.Core.Operators.NewClr(PHP.Core.Reflection.DTypeDesc.Create(typeof(global::System.Drawing.SizeF).TypeHandle),
+		@__ctx.Stack.AddFrame(6, 13);
+		this.AutoScaleDimensions = ConvertToClr.TryObjectToStruct<global::System.Drawing.SizeF>(PHP.Core.Operators.NewClr(PHP.Core.Reflection.DTypeDesc.Create(typeof(global::System.Drawing.SizeF).TypeHandle),
 			@__ctx), out strict );
 			if ( strict == ConvertToClr.ConversionStrictness.Failed ) PhpException.PropertyTypeMismatch( "System:::Windows:::Forms:::ContainerControl", "AutoScaleDimensions" );
-		this.AutoScaleMode = (global::System.Windows.Forms.AutoScaleMode)ConvertToClr.TryObjectToInt32((object)1, out strict);
+		this.AutoScaleMode = (global::System.Windows.Forms.AutoScaleMode)ConvertToClr.TryObjectToInt32(1, out strict);
 			if ( strict == ConvertToClr.ConversionStrictness.Failed ) PhpException.PropertyTypeMismatch( "System:::Windows:::Forms:::ContainerControl", "AutoScaleMode" );
-		@__ctx.Stack.AddFrame((object)292, (object)266);
-		this.ClientSize = ConvertToClr.TryObjectToStruct<global::System.Drawing.Size>((object)PHP.Core.Operators.NewClr(PHP.Core.Reflection.DTypeDesc.Create(typeof(global::System.Drawing.Size).TypeHandle),
+		@__ctx.Stack.AddFrame(292, 266);
+		this.ClientSize = ConvertToClr.TryObjectToStruct<global::System.Drawing.Size>(PHP.Core.Operators.NewClr(PHP.Core.Reflection.DTypeDesc.Create(typeof(global::System.Drawing.Size).TypeHandle),
 			@__ctx), out strict );
 			if ( strict == ConvertToClr.ConversionStrictness.Failed ) PhpException.PropertyTypeMismatch( "System:::Windows:::Forms:::Form", "ClientSize" );
-		this.Name = ConvertToClr.TryObjectToString((object)"Form1", out strict);
+		this.Name = ConvertToClr.TryObjectToString("Form1", out strict);
 			if ( strict == ConvertToClr.ConversionStrictness.Failed ) PhpException.PropertyTypeMismatch( "System:::Windows:::Forms:::Control", "Name" );
-		((global::System.Windows.Forms.Form)this).Text = ConvertToClr.TryObjectToString((object)"Form1", out strict);
+		this.Text = ConvertToClr.TryObjectToString("Form1", out strict);
 			if ( strict == ConvertToClr.ConversionStrictness.Failed ) PhpException.PropertyTypeMismatch( "System:::Windows:::Forms:::Form", "Text" );
 
 		EventClass<EventHandler> loadEvent = EventClass<EventHandler>.Wrap(@__ctx, "Load",
 			new EventClass<EventHandler>.HookDelegate(handler => this.Load += handler),
 			new EventClass<EventHandler>.HookDelegate(handler => this.Load -= handler));
 		PhpArray loadCallback = new PhpArray(2, 0);
-		loadCallback.SetArrayItem((object)PhpVariable.Copy((object)ClrWrapper, CopyReason.Assigned));
-		loadCallback.SetArrayItem((object)"Form1_Load");
-		@__ctx.Stack.AddFrame((object)loadCallback);
-		@__ctx.Stack.AddFrame((object)new PhpReference((object)Operators.New(
+		loadCallback.SetArrayItem(PhpVariable.Copy(ClrWrapper, CopyReason.Assigned));
+		loadCallback.SetArrayItem("Form1_Load");
+		@__ctx.Stack.AddFrame(loadCallback);
+		@__ctx.Stack.AddFrame(new PhpReference(Operators.New(
 			DTypeDesc.Create(typeof(global::System.EventHandler).TypeHandle),
 			Form1.TypeDescriptor,
 			@__ctx,
 			(NamingContext)null)));
 		PHP.Core.Operators.InvokeMethod(
-			(object)loadEvent,
+			loadEvent,
 			"Add",
 			Form1.TypeDescriptor,
 			@__ctx);
 
-		@__ctx.Stack.AddFrame((object)false);
+		@__ctx.Stack.AddFrame(false);
 		Operators.InvokeMethod(
-			(object)ClrWrapper,
+			ClrWrapper,
 			"ResumeLayout",
 			Form1.TypeDescriptor,
 			@__ctx);
@@ -320,7 +320,7 @@ ConvertToClr.ConversionStrictness strict;
 		// A wrapped argument is unwrapped to its CLR object first. A null sender or a
 		// non-EventArgs e is reported as an invalid argument type.
 		object senderObject = @sender as DObject;
-		if (@sender is DObject) senderObject = ((DObject)senderObject).RealObject as object;
+		if (@sender is DObject) senderObject = ((DObject)senderObject).RealObject;
 		if (senderObject == null) PhpException.InvalidArgumentType("sender","System:::Object");
 		object eventArgs = @e as DObject;
 		if (@e is DObject) eventArgs = ((DObject)eventArgs).RealObject as global::System.EventArgs;
@@ -329,7 +329,7 @@ ConvertToClr.ConversionStrictness strict;
 		// window is loading.
 		@__ctx.Stack.AddFrame();
 		Operators.InvokeMethod(
-			(object)ClrWrapper,
+			ClrWrapper,
 			"DBconnect",
 			Form1.TypeDescriptor,
 			@__ctx);
@@ -369,7 +369,7 @@ ConvertToClr.ConversionStrictness strict;
 	public Form1(ScriptContext context, DTypeDesc caller)
 		: this(context, true)
 	{
-		((DObject)this.ClrWrapper).InvokeConstructor(context, caller);
+		this.ClrWrapper.InvokeConstructor(context, caller);
 	}
 
 	/// <summary>
