@@ -16,7 +16,7 @@ namespace PHP.Dynamic {
         /// must be a resource or null. Any other value reports an invalid implicit cast and returns
         /// false without calling Close.
         /// </summary>
-        public static object mysql_close(object param_0, PhpStack stack) {
+        public static object mysql_close(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         // The frame is removed before the call, so the data-access routine runs
@@ -54,7 +54,7 @@ namespace PHP.Dynamic {
         /// flag, then integer connect flags. A null Connect result becomes false, so script code
         /// can test the result for failure.
         /// </summary>
-        public static object mysql_connect(object param_0, PhpStack stack) {
+        public static object mysql_connect(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -124,7 +124,7 @@ namespace PHP.Dynamic {
         /// This mirrors mysql_connect argument for argument but calls PersistentConnect. A null
         /// result also becomes false.
         /// </summary>
-        public static object mysql_pconnect(object param_0, PhpStack stack) {
+        public static object mysql_pconnect(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -187,7 +187,7 @@ namespace PHP.Dynamic {
         /// Only a call with exactly one argument is accepted. A null argument is passed through to
         /// FreeResult, and a non-resource argument returns false.
         /// </summary>
-        public static object mysql_free_result(object param_0, PhpStack stack) {
+        public static object mysql_free_result(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -213,7 +213,7 @@ namespace PHP.Dynamic {
         /// The database name is always the first argument, and the optional link is the second.
         /// This is the reverse of the functions whose only argument is a link.
         /// </summary>
-        public static object mysql_select_db(object param_0, PhpStack stack) {
+        public static object mysql_select_db(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         // ObjectToString converts any script value, so a non-string name is turned
@@ -248,7 +248,7 @@ namespace PHP.Dynamic {
         /// The query text comes first and the optional link second. A null Query result becomes
         /// false so scripts can detect a failed query.
         /// </summary>
-        public static object mysql_query(object param_0, PhpStack stack) {
+        public static object mysql_query(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -286,7 +286,7 @@ namespace PHP.Dynamic {
         /// This returns the int from GetLastInsertedId directly, with no false mapping. A link that
         /// is not a resource returns 0.
         /// </summary>
-        public static object mysql_insert_id(object param_0, PhpStack stack) {
+        public static object mysql_insert_id(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -317,7 +317,7 @@ namespace PHP.Dynamic {
         /// The thread id is returned as an int from GetThreadId, and 0 is returned on a bad link
         /// argument.
         /// </summary>
-        public static object mysql_thread_id(object param_0, PhpStack stack) {
+        public static object mysql_thread_id(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -348,7 +348,7 @@ namespace PHP.Dynamic {
         /// A null FetchRow result becomes false, so a script loop like while ($row =
         /// mysql_fetch_row($r)) ends when the rows run out. A cast failure returns null instead.
         /// </summary>
-        public static object mysql_fetch_row(object param_0, PhpStack stack) {
+        public static object mysql_fetch_row(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -375,7 +375,7 @@ namespace PHP.Dynamic {
         /// Unlike mysql_fetch_row and mysql_fetch_array, the FetchAssoc result is returned as is,
         /// with no conversion of null to false.
         /// </summary>
-        public static object mysql_fetch_assoc(object param_0, PhpStack stack) {
+        public static object mysql_fetch_assoc(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -401,7 +401,7 @@ namespace PHP.Dynamic {
         /// With one argument, the default key mode of FetchArray is used. With two arguments, the
         /// second is converted to an integer and cast to QueryResultKeys without a range check.
         /// </summary>
-        public static object mysql_fetch_array(object param_0, PhpStack stack) {
+        public static object mysql_fetch_array(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -448,7 +448,7 @@ namespace PHP.Dynamic {
         /// A null FetchObject result becomes false, which ends a fetch loop the same way as the
         /// array variants.
         /// </summary>
-        public static object mysql_fetch_object(object param_0, PhpStack stack) {
+        public static object mysql_fetch_object(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -475,7 +475,7 @@ namespace PHP.Dynamic {
         /// The affected-row count is returned as an int unchanged. A link that is not a resource
         /// returns 0.
         /// </summary>
-        public static object mysql_affected_rows(object param_0, PhpStack stack) {
+        public static object mysql_affected_rows(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -506,7 +506,7 @@ namespace PHP.Dynamic {
         /// The field count comes from GetFieldCount. A non-resource argument returns 0, which a
         /// script cannot tell apart from a result with zero fields.
         /// </summary>
-        public static object mysql_num_fields(object param_0, PhpStack stack) {
+        public static object mysql_num_fields(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -532,7 +532,7 @@ namespace PHP.Dynamic {
         /// The row count comes from GetRowCount. A non-resource argument returns 0, which cannot be
         /// told apart from an empty result.
         /// </summary>
-        public static object mysql_num_rows(object param_0, PhpStack stack) {
+        public static object mysql_num_rows(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -558,7 +558,7 @@ namespace PHP.Dynamic {
         /// The message string from LastErrorMessage is returned unchanged. A bad link argument
         /// returns null.
         /// </summary>
-        public static object mysql_error(object param_0, PhpStack stack) {
+        public static object mysql_error(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -589,7 +589,7 @@ namespace PHP.Dynamic {
         /// The error number is returned as an int. A bad link argument returns 0, the same value as
         /// "no error".
         /// </summary>
-        public static object mysql_errno(object param_0, PhpStack stack) {
+        public static object mysql_errno(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -621,7 +621,7 @@ namespace PHP.Dynamic {
         /// argument, the field, is passed on unconverted, so it may be a name or an index. A null
         /// GetField result becomes false.
         /// </summary>
-        public static object mysql_result(object param_0, PhpStack stack) {
+        public static object mysql_result(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -670,7 +670,7 @@ namespace PHP.Dynamic {
         /// The field index is converted to an integer. The name string from FieldName is returned
         /// unchanged, and null is returned on a bad resource.
         /// </summary>
-        public static object mysql_field_name(object param_0, PhpStack stack) {
+        public static object mysql_field_name(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -697,7 +697,7 @@ namespace PHP.Dynamic {
         /// The result of FieldType is returned unchanged. There is no false mapping for a null type
         /// string.
         /// </summary>
-        public static object mysql_field_type(object param_0, PhpStack stack) {
+        public static object mysql_field_type(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -723,7 +723,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The length from FieldLength is returned as an int. A bad resource returns 0.
         /// </summary>
-        public static object mysql_field_len(object param_0, PhpStack stack) {
+        public static object mysql_field_len(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -750,7 +750,7 @@ namespace PHP.Dynamic {
         /// The offset is converted to an integer and passed to FieldSeek without a range check. A
         /// bad resource returns false.
         /// </summary>
-        public static object mysql_field_seek(object param_0, PhpStack stack) {
+        public static object mysql_field_seek(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -777,7 +777,7 @@ namespace PHP.Dynamic {
         /// The row offset is converted to an integer and passed to DataSeek without a range check.
         /// A bad resource returns false.
         /// </summary>
-        public static object mysql_data_seek(object param_0, PhpStack stack) {
+        public static object mysql_data_seek(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -803,7 +803,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetFieldTable is returned unchanged, with null on a bad resource.
         /// </summary>
-        public static object mysql_field_table(object param_0, PhpStack stack) {
+        public static object mysql_field_table(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -829,7 +829,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The flags string from GetFieldFlags is returned unchanged, with null on a bad resource.
         /// </summary>
-        public static object mysql_field_flags(object param_0, PhpStack stack) {
+        public static object mysql_field_flags(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -856,7 +856,7 @@ namespace PHP.Dynamic {
         /// With one argument, the next field is fetched. With two arguments, the second is an
         /// integer field offset. The PhpObject is returned as is, with no false mapping.
         /// </summary>
-        public static object mysql_fetch_field(object param_0, PhpStack stack) {
+        public static object mysql_fetch_field(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -897,7 +897,7 @@ namespace PHP.Dynamic {
         /// A null FetchLengths result becomes false, matching the other array-returning fetch
         /// functions.
         /// </summary>
-        public static object mysql_fetch_lengths(object param_0, PhpStack stack) {
+        public static object mysql_fetch_lengths(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -924,7 +924,7 @@ namespace PHP.Dynamic {
         /// The resource from QueryUnbuffered is returned directly. A null result stays null rather
         /// than becoming false, unlike mysql_query.
         /// </summary>
-        public static object mysql_unbuffered_query(object param_0, PhpStack stack) {
+        public static object mysql_unbuffered_query(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -956,7 +956,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The resource from GetDatabaseList is returned directly, with no false mapping.
         /// </summary>
-        public static object mysql_list_dbs(object param_0, PhpStack stack) {
+        public static object mysql_list_dbs(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -987,7 +987,7 @@ namespace PHP.Dynamic {
         /// The index is converted to an integer. A null name becomes false, unlike mysql_tablename,
         /// which returns null.
         /// </summary>
-        public static object mysql_db_name(object param_0, PhpStack stack) {
+        public static object mysql_db_name(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -1015,7 +1015,7 @@ namespace PHP.Dynamic {
         /// The database name comes first and the optional link second. A null GetTablesList result
         /// becomes false.
         /// </summary>
-        public static object mysql_list_tables(object param_0, PhpStack stack) {
+        public static object mysql_list_tables(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -1049,7 +1049,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetTableName is returned unchanged, with no false mapping.
         /// </summary>
-        public static object mysql_tablename(object param_0, PhpStack stack) {
+        public static object mysql_tablename(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 2: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -1075,7 +1075,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// A null ListProcesses result becomes false. A bad link returns null instead.
         /// </summary>
-        public static object mysql_list_processes(object param_0, PhpStack stack) {
+        public static object mysql_list_processes(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1108,7 +1108,7 @@ namespace PHP.Dynamic {
         /// The value to escape is converted to a string first. The optional second argument is the
         /// link. The escaped string is returned unchanged.
         /// </summary>
-        public static object mysql_real_escape_string(object param_0, PhpStack stack) {
+        public static object mysql_real_escape_string(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -1141,7 +1141,7 @@ namespace PHP.Dynamic {
         /// This takes exactly one argument and never takes a link. EscapeString gets only the
         /// converted string.
         /// </summary>
-        public static object mysql_escape_string(object param_0, PhpStack stack) {
+        public static object mysql_escape_string(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -1158,7 +1158,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetInfo is returned unchanged. A bad link returns null.
         /// </summary>
-        public static object mysql_info(object param_0, PhpStack stack) {
+        public static object mysql_info(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1188,7 +1188,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetStatistics is returned unchanged. A bad link returns null.
         /// </summary>
-        public static object mysql_stat(object param_0, PhpStack stack) {
+        public static object mysql_stat(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1219,7 +1219,7 @@ namespace PHP.Dynamic {
         /// Only a call with no arguments is accepted. Any argument at all is an argument-count
         /// error.
         /// </summary>
-        public static object mysql_get_client_info(object param_0, PhpStack stack) {
+        public static object mysql_get_client_info(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1235,7 +1235,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetServerInfo is returned unchanged. A bad link returns null.
         /// </summary>
-        public static object mysql_get_server_info(object param_0, PhpStack stack) {
+        public static object mysql_get_server_info(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1265,7 +1265,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetHostInfo is returned unchanged. A bad link returns null.
         /// </summary>
-        public static object mysql_get_host_info(object param_0, PhpStack stack) {
+        public static object mysql_get_host_info(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1296,7 +1296,7 @@ namespace PHP.Dynamic {
         /// The protocol info is returned as the string from GetProtocolInfo. A bad link returns
         /// null.
         /// </summary>
-        public static object mysql_get_proto_info(object param_0, PhpStack stack) {
+        public static object mysql_get_proto_info(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1326,7 +1326,7 @@ namespace PHP.Dynamic {
         /// <summary>
         /// The result of GetClientEncoding is returned unchanged. A bad link returns null.
         /// </summary>
-        public static object mysql_client_encoding(object param_0, PhpStack stack) {
+        public static object mysql_client_encoding(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
@@ -1357,7 +1357,7 @@ namespace PHP.Dynamic {
         /// The bool from Ping is returned. A bad link returns false, the same value as a failed
         /// ping.
         /// </summary>
-        public static object mysql_ping(object param_0, PhpStack stack) {
+        public static object mysql_ping(object instance, PhpStack stack) {
             switch (stack.ArgCount) {
                 case 0: {
                         stack.RemoveFrame();
