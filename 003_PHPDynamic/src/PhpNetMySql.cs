@@ -632,14 +632,14 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        object resultPhp = PHP.Library.Data.MySql.GetField(link, _arg_2);
+                        object resultPhp = PHP.Library.Data.MySql.GetField(result, _arg_2);
                         // Only a null value maps to false here. Any other object from GetField,
                         // including an empty string, is returned as is.
-                        object result = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
-                        return result;
+                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        return result_1;
                     }
                 case 3: {
                         object _arg_1 = stack.PeekValueUnchecked(1);
@@ -650,15 +650,15 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         // The field argument is left as a raw script value so GetField can decide
                         // how to interpret it.
                         object _arg_3 = stack.PeekValueUnchecked(3);
                         stack.RemoveFrame();
-                        object resultPhp = PHP.Library.Data.MySql.GetField(link, _arg_2, _arg_3);
-                        object result = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
-                        return result;
+                        object resultPhp = PHP.Library.Data.MySql.GetField(result, _arg_2, _arg_3);
+                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        return result_1;
                     }
                 default:
                     PhpException.InvalidArgumentCount(null, "mysql_result");
@@ -681,10 +681,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string resultPhp = PHP.Library.Data.MySql.FieldName(link, _arg_2);
+                        string resultPhp = PHP.Library.Data.MySql.FieldName(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -708,10 +708,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string resultPhp = PHP.Library.Data.MySql.FieldType(link, _arg_2);
+                        string resultPhp = PHP.Library.Data.MySql.FieldType(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -734,10 +734,10 @@ namespace PHP.Dynamic {
                                 return 0;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        int resultPhp = PHP.Library.Data.MySql.FieldLength(link, _arg_2);
+                        int resultPhp = PHP.Library.Data.MySql.FieldLength(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -761,10 +761,10 @@ namespace PHP.Dynamic {
                                 return false;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        bool resultPhp = PHP.Library.Data.MySql.FieldSeek(link, _arg_2);
+                        bool resultPhp = PHP.Library.Data.MySql.FieldSeek(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -788,10 +788,10 @@ namespace PHP.Dynamic {
                                 return false;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        bool resultPhp = PHP.Library.Data.MySql.DataSeek(link, _arg_2);
+                        bool resultPhp = PHP.Library.Data.MySql.DataSeek(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -814,10 +814,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string resultPhp = PHP.Library.Data.MySql.GetFieldTable(link, _arg_2);
+                        string resultPhp = PHP.Library.Data.MySql.GetFieldTable(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -840,10 +840,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string resultPhp = PHP.Library.Data.MySql.GetFieldFlags(link, _arg_2);
+                        string resultPhp = PHP.Library.Data.MySql.GetFieldFlags(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -867,9 +867,9 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         stack.RemoveFrame();
-                        PhpObject resultPhp = PHP.Library.Data.MySql.FetchField(link);
+                        PhpObject resultPhp = PHP.Library.Data.MySql.FetchField(result);
                         return resultPhp;
                     }
                 case 2: {
@@ -881,10 +881,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        PhpObject resultPhp = PHP.Library.Data.MySql.FetchField(link, _arg_2);
+                        PhpObject resultPhp = PHP.Library.Data.MySql.FetchField(result, _arg_2);
                         return resultPhp;
                     }
                 default:
@@ -998,12 +998,12 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string _result = PHP.Library.Data.MySql.GetDatabaseName(link, _arg_2);
-                        object result = ((object)_result != null) ? ((object)_result) : ((object)false);
-                        return result;
+                        string resultPhp = PHP.Library.Data.MySql.GetDatabaseName(result, _arg_2);
+                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        return result_1;
                     }
                 default:
                     PhpException.InvalidArgumentCount(null, "mysql_db_name");
@@ -1060,10 +1060,10 @@ namespace PHP.Dynamic {
                                 return null;
                             }
                         }
-                        PhpResource link = arg_1;
+                        PhpResource result = arg_1;
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
-                        string resultPhp = PHP.Library.Data.MySql.GetTableName(link, _arg_2);
+                        string resultPhp = PHP.Library.Data.MySql.GetTableName(result, _arg_2);
                         return resultPhp;
                     }
                 default:
