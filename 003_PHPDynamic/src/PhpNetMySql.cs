@@ -61,14 +61,14 @@ namespace PHP.Dynamic {
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect();
                         // The result is false, not null, when no resource is produced. A script
                         // compares the result with false to detect a failed connection.
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect(_arg_1);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 2: {
@@ -76,7 +76,7 @@ namespace PHP.Dynamic {
                         string _arg_2 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect(_arg_1, _arg_2);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 3: {
@@ -85,7 +85,7 @@ namespace PHP.Dynamic {
                         string _arg_3 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(3));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect(_arg_1, _arg_2, _arg_3);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 4: {
@@ -97,7 +97,7 @@ namespace PHP.Dynamic {
                         bool _arg_4 = PHP.Core.Convert.ObjectToBoolean(stack.PeekValueUnchecked(4));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect(_arg_1, _arg_2, _arg_3, _arg_4);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 5: {
@@ -111,7 +111,7 @@ namespace PHP.Dynamic {
                         int _arg_5 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(5));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Connect(_arg_1, _arg_2, _arg_3, _arg_4, (PHP.Library.Data.MySql.ConnectFlags)_arg_5);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 default:
@@ -129,14 +129,14 @@ namespace PHP.Dynamic {
                 case 0: {
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect();
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 1: {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect(_arg_1);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 2: {
@@ -144,7 +144,7 @@ namespace PHP.Dynamic {
                         string _arg_2 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect(_arg_1, _arg_2);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 3: {
@@ -153,7 +153,7 @@ namespace PHP.Dynamic {
                         string _arg_3 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(3));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect(_arg_1, _arg_2, _arg_3);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 4: {
@@ -163,7 +163,7 @@ namespace PHP.Dynamic {
                         bool _arg_4 = PHP.Core.Convert.ObjectToBoolean(stack.PeekValueUnchecked(4));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect(_arg_1, _arg_2, _arg_3, _arg_4);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 5: {
@@ -174,7 +174,7 @@ namespace PHP.Dynamic {
                         int _arg_5 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(5));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.PersistentConnect(_arg_1, _arg_2, _arg_3, _arg_4, (PHP.Library.Data.MySql.ConnectFlags)_arg_5);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 default:
@@ -254,7 +254,7 @@ namespace PHP.Dynamic {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Query(_arg_1);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 2: {
@@ -273,7 +273,7 @@ namespace PHP.Dynamic {
                         PhpResource link = arg_2;
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.Query(_arg_1, link);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 default:
@@ -362,7 +362,7 @@ namespace PHP.Dynamic {
                         PhpResource result = arg_1;
                         stack.RemoveFrame();
                         PhpArray resultPhp = PHP.Library.Data.MySql.FetchRow(result);
-                        object result_1 = ((PhpArray)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -417,7 +417,7 @@ namespace PHP.Dynamic {
                         PhpArray resultPhp = PHP.Library.Data.MySql.FetchArray(result);
                         // A null array becomes false, so the usual fetch loop ends cleanly at the
                         // end of the result.
-                        object result_1 = ((PhpArray)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 case 2: {
@@ -435,7 +435,7 @@ namespace PHP.Dynamic {
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
                         PhpArray resultPhp = PHP.Library.Data.MySql.FetchArray(result, (PHP.Library.Data.MySql.QueryResultKeys)_arg_2);
-                        object result_1 = ((PhpArray)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -462,7 +462,7 @@ namespace PHP.Dynamic {
                         PhpResource result = arg_1;
                         stack.RemoveFrame();
                         PhpObject resultPhp = PHP.Library.Data.MySql.FetchObject(result);
-                        object result_1 = ((PhpObject)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -638,7 +638,7 @@ namespace PHP.Dynamic {
                         object resultPhp = PHP.Library.Data.MySql.GetField(result, _arg_2);
                         // Only a null value maps to false here. Any other object from GetField,
                         // including an empty string, is returned as is.
-                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 case 3: {
@@ -657,7 +657,7 @@ namespace PHP.Dynamic {
                         object _arg_3 = stack.PeekValueUnchecked(3);
                         stack.RemoveFrame();
                         object resultPhp = PHP.Library.Data.MySql.GetField(result, _arg_2, _arg_3);
-                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -911,7 +911,7 @@ namespace PHP.Dynamic {
                         PhpResource result = arg_1;
                         stack.RemoveFrame();
                         PhpArray resultPhp = PHP.Library.Data.MySql.FetchLengths(result);
-                        object result_1 = ((PhpArray)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -1002,7 +1002,7 @@ namespace PHP.Dynamic {
                         int _arg_2 = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
                         stack.RemoveFrame();
                         string resultPhp = PHP.Library.Data.MySql.GetDatabaseName(result, _arg_2);
-                        object result_1 = ((object)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result_1 = (resultPhp != null) ? resultPhp : (object)false;
                         return result_1;
                     }
                 default:
@@ -1021,7 +1021,7 @@ namespace PHP.Dynamic {
                         string _arg_1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.GetTablesList(_arg_1);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 2: {
@@ -1037,7 +1037,7 @@ namespace PHP.Dynamic {
                         PhpResource link = arg_2;
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.GetTablesList(_arg_1, link);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 default:
@@ -1080,7 +1080,7 @@ namespace PHP.Dynamic {
                 case 0: {
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.ListProcesses();
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 case 1: {
@@ -1095,7 +1095,7 @@ namespace PHP.Dynamic {
                         PhpResource link = arg_1;
                         stack.RemoveFrame();
                         PhpResource resultPhp = PHP.Library.Data.MySql.ListProcesses(link);
-                        object result = ((PhpResource)resultPhp != null) ? ((object)resultPhp) : ((object)false);
+                        object result = (resultPhp != null) ? resultPhp : (object)false;
                         return result;
                     }
                 default:
