@@ -34,13 +34,12 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							// The frame is removed only after the argument has been read and its
 							// type checked, because the peeked values belong to that frame. When
 							// the cast fails, the frame is left in place and the method returns
 							// false.
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.Close((PHP.Core.PhpResource/*!*/)resource_value);
+							bool __result = PHP.Library.Data.MySql.Close(resource_typed);
 							return __result;
 						}
 						return default(bool);
@@ -213,9 +212,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.FreeResult((PHP.Core.PhpResource/*!*/)resource_value);
+							bool __result = PHP.Library.Data.MySql.FreeResult(resource_typed);
 							return __result;
 						}
 						return default(bool);
@@ -253,9 +251,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.SelectDb(database, (PHP.Core.PhpResource/*!*/)link_value);
+							bool __result = PHP.Library.Data.MySql.SelectDb(database, link_typed);
 							return __result;
 						}
 						return default(bool);
@@ -296,9 +293,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.Query(sql, (PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.Query(sql, resource_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -333,9 +329,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetLastInsertedId((PHP.Core.PhpResource/*!*/)resource_value);
+							int __result = PHP.Library.Data.MySql.GetLastInsertedId(resource_typed);
 							return __result;
 						}
 						return default(int);
@@ -366,9 +361,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetThreadId((PHP.Core.PhpResource/*!*/)link_value);
+							int __result = PHP.Library.Data.MySql.GetThreadId(link_typed);
 							return __result;
 						}
 						return default(int);
@@ -397,9 +391,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchRow((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchRow(resource_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -428,9 +421,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchAssoc((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchAssoc(resource_typed);
 							return __result;
 						}
 						return default(PHP.Core.PhpArray);
@@ -459,9 +451,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchArray((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchArray(resource_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -476,13 +467,12 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							// The second argument is read only after the resource check passes, so
 							// a bad resource is reported before any conversion of the result type
 							// is attempted.
 							int resultType = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchArray((PHP.Core.PhpResource/*!*/)resource_value, (PHP.Library.Data.MySql.QueryResultKeys)resultType);
+							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchArray(resource_typed, (PHP.Library.Data.MySql.QueryResultKeys)resultType);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -507,9 +497,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchObject((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchObject(resource_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -544,9 +533,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetLastAffectedRows((PHP.Core.PhpResource/*!*/)link_value);
+							int __result = PHP.Library.Data.MySql.GetLastAffectedRows(link_typed);
 							return __result;
 						}
 						return default(int);
@@ -571,9 +559,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetFieldCount((PHP.Core.PhpResource/*!*/)resource_value);
+							int __result = PHP.Library.Data.MySql.GetFieldCount(resource_typed);
 							return __result;
 						}
 						return default(int);
@@ -598,9 +585,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetRowCount((PHP.Core.PhpResource/*!*/)resource_value);
+							int __result = PHP.Library.Data.MySql.GetRowCount(resource_typed);
 							return __result;
 						}
 						return default(int);
@@ -635,9 +621,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.LastErrorMessage((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.LastErrorMessage(link_typed);
 							return __result;
 						}
 						return default(string);
@@ -668,9 +653,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.LastErrorNumber((PHP.Core.PhpResource/*!*/)link_value);
+							int __result = PHP.Library.Data.MySql.LastErrorNumber(link_typed);
 							return __result;
 						}
 						return default(int);
@@ -700,10 +684,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int row = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							object __result = PHP.Library.Data.MySql.GetField((PHP.Core.PhpResource/*!*/)resource_value, row);
+							object __result = PHP.Library.Data.MySql.GetField(resource_typed, row);
 							return __result != null ? __result : (object)false;
 						}
 						return null;
@@ -718,13 +701,12 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int row = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							// The field is kept unconverted, so both a column name and a numeric
 							// offset can reach GetField.
 							object field = stack.PeekValueUnchecked(3);
 							stack.RemoveFrame();
-							object __result = PHP.Library.Data.MySql.GetField((PHP.Core.PhpResource/*!*/)resource_value, row, field);
+							object __result = PHP.Library.Data.MySql.GetField(resource_typed, row, field);
 							return __result != null ? __result : (object)false;
 						}
 						return null;
@@ -752,10 +734,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int index = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.FieldName((PHP.Core.PhpResource/*!*/)resource_value, index);
+							string __result = PHP.Library.Data.MySql.FieldName(resource_typed, index);
 							return __result;
 						}
 						return null;
@@ -780,10 +761,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.FieldType((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							string __result = PHP.Library.Data.MySql.FieldType(resource_typed, field_offset);
 							return __result;
 						}
 						return null;
@@ -812,10 +792,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.FieldLength((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							int __result = PHP.Library.Data.MySql.FieldLength(resource_typed, field_offset);
 							return __result;
 						}
 						return default(int);
@@ -844,10 +823,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.FieldSeek((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							bool __result = PHP.Library.Data.MySql.FieldSeek(resource_typed, field_offset);
 							return __result;
 						}
 						return default(bool);
@@ -876,10 +854,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int row_number = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.DataSeek((PHP.Core.PhpResource/*!*/)resource_value, row_number);
+							bool __result = PHP.Library.Data.MySql.DataSeek(resource_typed, row_number);
 							return __result;
 						}
 						return default(bool);
@@ -904,10 +881,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetFieldTable((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							string __result = PHP.Library.Data.MySql.GetFieldTable(resource_typed, field_offset);
 							return __result;
 						}
 						return null;
@@ -932,10 +908,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetFieldFlags((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							string __result = PHP.Library.Data.MySql.GetFieldFlags(resource_typed, field_offset);
 							return __result;
 						}
 						return null;
@@ -964,9 +939,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchField((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchField(resource_typed);
 							return __result;
 						}
 						return default(PHP.Core.PhpObject);
@@ -981,10 +955,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchField((PHP.Core.PhpResource/*!*/)resource_value, field_offset);
+							PHP.Core.PhpObject __result = PHP.Library.Data.MySql.FetchField(resource_typed, field_offset);
 							return __result;
 						}
 						return default(PHP.Core.PhpObject);
@@ -1012,9 +985,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchLengths((PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpArray __result = PHP.Library.Data.MySql.FetchLengths(resource_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -1051,9 +1023,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.QueryUnbuffered(sql, (PHP.Core.PhpResource/*!*/)resource_value);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.QueryUnbuffered(sql, resource_typed);
 							return __result;
 						}
 						return null;
@@ -1088,9 +1059,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.GetDatabaseList((PHP.Core.PhpResource/*!*/)link_value);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.GetDatabaseList(link_typed);
 							return __result;
 						}
 						return null;
@@ -1118,10 +1088,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int tableOffset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetDatabaseName((PHP.Core.PhpResource/*!*/)resource_value, tableOffset);
+							string __result = PHP.Library.Data.MySql.GetDatabaseName(resource_typed, tableOffset);
 							return __result != null ? __result : (object)false;
 						}
 						return null;
@@ -1158,9 +1127,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.GetTablesList(database, (PHP.Core.PhpResource/*!*/)link_value);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.GetTablesList(database, link_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -1189,10 +1157,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource resource_value = resource_typed;
 							int tableOffset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetTableName((PHP.Core.PhpResource/*!*/)resource_value, tableOffset);
+							string __result = PHP.Library.Data.MySql.GetTableName(resource_typed, tableOffset);
 							return __result;
 						}
 						return null;
@@ -1226,9 +1193,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.ListProcesses((PHP.Core.PhpResource/*!*/)link_value);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.ListProcesses(link_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -1265,9 +1231,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.RealEscapeString(toBeEscaped, (PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.RealEscapeString(toBeEscaped, link_typed);
 							return __result;
 						}
 						return null;
@@ -1322,9 +1287,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetInfo((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetInfo(link_typed);
 							return __result;
 						}
 						return null;
@@ -1358,9 +1322,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetStatistics((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetStatistics(link_typed);
 							return __result;
 						}
 						return null;
@@ -1414,9 +1377,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetServerInfo((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetServerInfo(link_typed);
 							return __result;
 						}
 						return null;
@@ -1447,9 +1409,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetHostInfo((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetHostInfo(link_typed);
 							return __result;
 						}
 						return null;
@@ -1480,9 +1441,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetProtocolInfo((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetProtocolInfo(link_typed);
 							return __result;
 						}
 						return null;
@@ -1516,9 +1476,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetClientEncoding((PHP.Core.PhpResource/*!*/)link_value);
+							string __result = PHP.Library.Data.MySql.GetClientEncoding(link_typed);
 							return __result;
 						}
 						return null;
@@ -1553,9 +1512,8 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							PHP.Core.PhpResource link_value = link_typed;
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.Ping((PHP.Core.PhpResource/*!*/)link_value);
+							bool __result = PHP.Library.Data.MySql.Ping(link_typed);
 							return __result;
 						}
 						return default(bool);
