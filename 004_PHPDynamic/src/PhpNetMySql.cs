@@ -24,13 +24,13 @@ namespace PHP.Dynamic
 					{
 						// Argument positions on the stack are 1-based, so index 1 is the first
 						// argument the script passed.
-						object resource = stack.PeekValueUnchecked(1);
-						PHP.Core.PhpResource resource_typed = resource as PHP.Core.PhpResource;
-						if (resource_typed == null)
+						object link = stack.PeekValueUnchecked(1);
+						PHP.Core.PhpResource link_typed = link as PHP.Core.PhpResource;
+						if (link_typed == null)
 						{
 							// Reports a warning naming the expected type and this function.
 							// Execution then continues past the if, so no library call is made.
-							PHP.Core.PhpException.InvalidImplicitCast(resource, "resource", "mysql_close");
+							PHP.Core.PhpException.InvalidImplicitCast(link, "resource", "mysql_close");
 						}
 						else
 						{
@@ -39,7 +39,7 @@ namespace PHP.Dynamic
 							// the cast fails, the frame is left in place and the method returns
 							// false.
 							stack.RemoveFrame();
-							bool __result = PHP.Library.Data.MySql.Close(resource_typed);
+							bool __result = PHP.Library.Data.MySql.Close(link_typed);
 							return __result;
 						}
 						return default(bool);
@@ -281,20 +281,20 @@ namespace PHP.Dynamic
 					}
 				case 2:
 					{
-						string sql = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
+						string query = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
 						// The query string is converted before the link is checked, but the
 						// conversion has no effect on the stack. If the link check fails, the
 						// frame is still left untouched.
-						object resource = stack.PeekValueUnchecked(2);
-						PHP.Core.PhpResource resource_typed = resource as PHP.Core.PhpResource;
-						if (resource_typed == null)
+						object link = stack.PeekValueUnchecked(2);
+						PHP.Core.PhpResource link_typed = link as PHP.Core.PhpResource;
+						if (link_typed == null)
 						{
-							PHP.Core.PhpException.InvalidImplicitCast(resource, "resource", "mysql_query");
+							PHP.Core.PhpException.InvalidImplicitCast(link, "resource", "mysql_query");
 						}
 						else
 						{
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.Query(sql, resource_typed);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.Query(query, link_typed);
 							return (__result != null) ? __result : (object)false;
 						}
 						return null;
@@ -321,16 +321,16 @@ namespace PHP.Dynamic
 					}
 				case 1:
 					{
-						object resource = stack.PeekValueUnchecked(1);
-						PHP.Core.PhpResource resource_typed = resource as PHP.Core.PhpResource;
-						if (resource_typed == null)
+						object link = stack.PeekValueUnchecked(1);
+						PHP.Core.PhpResource link_typed = link as PHP.Core.PhpResource;
+						if (link_typed == null)
 						{
-							PHP.Core.PhpException.InvalidImplicitCast(resource, "resource", "mysql_insert_id");
+							PHP.Core.PhpException.InvalidImplicitCast(link, "resource", "mysql_insert_id");
 						}
 						else
 						{
 							stack.RemoveFrame();
-							int __result = PHP.Library.Data.MySql.GetLastInsertedId(resource_typed);
+							int __result = PHP.Library.Data.MySql.GetLastInsertedId(link_typed);
 							return __result;
 						}
 						return default(int);
@@ -734,9 +734,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							int index = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
+							int field_offset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.FieldName(resource_typed, index);
+							string __result = PHP.Library.Data.MySql.FieldName(resource_typed, field_offset);
 							return __result;
 						}
 						return null;
@@ -1014,17 +1014,17 @@ namespace PHP.Dynamic
 					}
 				case 2:
 					{
-						string sql = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
-						object resource = stack.PeekValueUnchecked(2);
-						PHP.Core.PhpResource resource_typed = resource as PHP.Core.PhpResource;
-						if (resource_typed == null)
+						string query = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
+						object link = stack.PeekValueUnchecked(2);
+						PHP.Core.PhpResource link_typed = link as PHP.Core.PhpResource;
+						if (link_typed == null)
 						{
-							PHP.Core.PhpException.InvalidImplicitCast(resource, "resource", "mysql_unbuffered_query");
+							PHP.Core.PhpException.InvalidImplicitCast(link, "resource", "mysql_unbuffered_query");
 						}
 						else
 						{
 							stack.RemoveFrame();
-							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.QueryUnbuffered(sql, resource_typed);
+							PHP.Core.PhpResource __result = PHP.Library.Data.MySql.QueryUnbuffered(query, link_typed);
 							return __result;
 						}
 						return null;
@@ -1088,9 +1088,9 @@ namespace PHP.Dynamic
 						}
 						else
 						{
-							int tableOffset = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
+							int row = PHP.Core.Convert.ObjectToInteger(stack.PeekValueUnchecked(2));
 							stack.RemoveFrame();
-							string __result = PHP.Library.Data.MySql.GetDatabaseName(resource_typed, tableOffset);
+							string __result = PHP.Library.Data.MySql.GetDatabaseName(resource_typed, row);
 							return __result != null ? __result : (object)false;
 						}
 						return null;
